@@ -62,7 +62,7 @@ namespace OutlookMailer
                         }
                     }
 
-                    ((_MailItem)mail).Display(false);
+                    mail.Display(false);
                     Console.WriteLine("Email composed successfully.");
                 }
             }

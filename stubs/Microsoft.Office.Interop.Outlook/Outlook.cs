@@ -22,16 +22,12 @@ namespace Microsoft.Office.Interop.Outlook
         object Add(object Source, object Type, object Position, object DisplayName);
     }
 
-    public interface _MailItem
+    public interface MailItem
     {
         string To { get; set; }
         string Subject { get; set; }
         string Body { get; set; }
         Attachments Attachments { get; }
         void Display(object Modal);
-    }
-
-    public interface MailItem : _MailItem
-    {
     }
 }
